@@ -81,7 +81,10 @@ public class TesterFromJS : MonoBehaviour
         tmp.SetText(curFacts[GemTrigger.gem-1].Fact);
         Debug.Log(curFacts[0].Fact);
     }
-    public void result() { }
+    public void result() {
+        continueButton.gameObject.SetActive(true);
+        Time.timeScale = 1;
+    }
     public void startTest() {
         rbtn.gameObject.SetActive(true);
         wbtn1.gameObject.SetActive(true);
