@@ -1,6 +1,6 @@
 // The start: plays Unity's part for the scripts in src/.
 using System;
-using System.Reflection;
+using static System.Reflection.BindingFlags;
 using TMPro;
 using UnityEngine;
 using UnityEngine.SceneManagement;
@@ -21,9 +21,9 @@ public class Scene
         Send(panel, "Start");
     }
 
-    static void Set(object target, string name, object value) => target.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance)?.SetValue(target, value);
+    static void Set(object target, string name, object value) => target.GetType().GetField(name, NonPublic | Instance)?.SetValue(target, value);
 
-    static void Send(object target, string message, params object[] args) => target.GetType().GetMethod(message, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, args);
+    static void Send(object target, string message, params object[] args) => target.GetType().GetMethod(message, NonPublic | Instance).Invoke(target, args);
 
     public void CollectGem(Collider2D collider)
     {

@@ -7,7 +7,7 @@ public class GemTrigger : MonoBehaviour
     private TesterFromJS tester;
 
     /// <summary>
-    /// Only the collider tagged Player collects the gem, and the panel shows a new fact.
+    /// Only the collider tagged Player collects the gem; the panel shows a new fact.
     /// </summary>
     private void OnTriggerEnter2D(Collider2D collision)
     {

@@ -61,12 +61,12 @@ public class TesterFromJS : MonoBehaviour
     }
 
     /// <summary>
-    /// Picks a fact index not used before and shows the newest one.
+    /// Picks a fact index unused this round; shows the newest one.
     /// </summary>
     public void changeFact() {
         gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
         rndFact = UnityEngine.Random.Range(0, factsCount);
-        // Rejection sampling: once every index is in rndnumbers, the recursion never ends.
+        if (rndnumbers.Count == factsCount) rndnumbers.Clear();
         if(!rndnumbers.Contains(rndFact))
         {
             curFacts.Add(JsonData.Data[rndFact]);
@@ -103,6 +103,7 @@ public class TesterFromJS : MonoBehaviour
         tmp.SetText(curFacts[nm].Question);
         // Ansvers[0] is the right answer, [1] and [2] the wrong ones.
         rtmp.SetText(curFacts[nm].Ansvers[0]);
+        buttons.Clear();
         buttons.Add(rbtn.gameObject);
 
         wtmp1.SetText(curFacts[nm].Ansvers[1]);

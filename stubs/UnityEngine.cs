@@ -8,18 +8,8 @@ namespace UnityEngine
     public class TextAsset { }
     public record struct Vector3(float x, float y, float z) { public static Vector3 zero => new(); }
     public class Transform { public Vector3 localPosition; }
-    public class GameObject
-    {
-        public string tag;
-        public bool activeSelf = true;
-        public Transform transform = new();
-        public void SetActive(bool value) => activeSelf = value;
-    }
-    public class Component
-    {
-        public GameObject gameObject = new();
-        public bool CompareTag(string tag) => gameObject.tag == tag;
-    }
+    public class GameObject { public string tag; public bool activeSelf = true; public Transform transform = new(); public void SetActive(bool value) => activeSelf = value; }
+    public class Component { public GameObject gameObject = new(); public bool CompareTag(string tag) => gameObject.tag == tag; }
     public class MonoBehaviour : Component { }
     public class Collider2D : Component { }
     public class RectTransform : Component { }

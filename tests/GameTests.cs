@@ -15,6 +15,8 @@ public class GameTests
         var shown = Enumerable.Range(0, 5).Select(_ => { scene.CollectGem(scene.player); return scene.tmp.text; }).ToList();
         Assert.Equal(scene.panel.JsonData.Data.Select(entry => entry.Fact).Order(), shown.Order());
         Assert.True(scene.panel.gameObject.activeSelf);
+        scene.CollectGem(scene.player);
+        Assert.Contains(scene.tmp.text, shown);
     }
 
     [Fact]
@@ -22,10 +24,13 @@ public class GameTests
     {
         for (int i = 0; i < 5; i++)
             scene.CollectGem(scene.player);
-        scene.panel.startTest();
-        var entry = scene.panel.JsonData.Data.Single(entry => entry.Question == scene.tmp.text);
-        Assert.Equal(entry.Ansvers, new[] { scene.rtmp.text, scene.wtmp1.text, scene.wtmp2.text });
-        Assert.Equal(new[] { -150f, -100f, -50f }, new[] { scene.rbtn, scene.wbtn1, scene.wbtn2 }.Select(button => button.gameObject.transform.localPosition.y).Order());
+        for (int quiz = 0; quiz < 20; quiz++)
+        {
+            scene.panel.startTest();
+            var entry = scene.panel.JsonData.Data.Single(entry => entry.Question == scene.tmp.text);
+            Assert.Equal(entry.Ansvers, new[] { scene.rtmp.text, scene.wtmp1.text, scene.wtmp2.text });
+            Assert.Equal(new[] { -150f, -100f, -50f }, new[] { scene.rbtn, scene.wbtn1, scene.wbtn2 }.Select(button => button.gameObject.transform.localPosition.y).Order());
+        }
         Assert.False(scene.continueButton.gameObject.activeSelf);
         Assert.Equal(0, Time.timeScale);
         scene.panel.result();
