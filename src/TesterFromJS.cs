@@ -44,8 +44,7 @@ public class TesterFromJS : MonoBehaviour
     private void Start() {
         
         var b64 = File.ReadAllText(Application.dataPath + "/tester.txt");
-        var data_ = Convert.FromBase64String(b64);
-        JsonData = JsonUtility.FromJson<JsonTest>(Encoding.UTF8.GetString(data_));
+        JsonData = JsonUtility.FromJson<JsonTest>(Encoding.UTF8.GetString(Convert.FromBase64String(b64)));
         gameObject.SetActive(false);
 
         posvectors.Add(new Vector3(0f, -50f, 0f));
@@ -64,7 +63,7 @@ public class TesterFromJS : MonoBehaviour
     /// Picks a fact index unused this round; shows the newest one.
     /// </summary>
     public void changeFact() {
-        gameObject.transform.localPosition = new Vector3(0f, 0f, 0f);
+        gameObject.transform.localPosition = Vector3.zero;
         rndFact = UnityEngine.Random.Range(0, factsCount);
         if (rndnumbers.Count == factsCount) rndnumbers.Clear();
         if(!rndnumbers.Contains(rndFact))
