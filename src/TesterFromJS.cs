@@ -96,20 +96,20 @@ public class TesterFromJS : MonoBehaviour
         // Pauses gameplay while the question is open.
         Time.timeScale = 0;
 
-        // Upper bound is exclusive, so nm is 0 to 4 and curFacts needs at least five entries.
-        int nm = UnityEngine.Random.Range(0, 5);
+        // Upper bound is exclusive, so asked is 0 to 4 and curFacts needs at least five entries.
+        int asked = UnityEngine.Random.Range(0, 5);
 
-        tmp.SetText(curFacts[nm].Question);
+        tmp.SetText(curFacts[asked].Question);
         // Ansvers[0] is the right answer, [1] and [2] the wrong ones.
-        rtmp.SetText(curFacts[nm].Ansvers[0]);
+        rtmp.SetText(curFacts[asked].Ansvers[0]);
         buttons.Clear();
         buttons.Add(rbtn.gameObject);
 
-        wtmp1.SetText(curFacts[nm].Ansvers[1]);
-        Debug.Log(curFacts[nm].Ansvers[1]);
+        wtmp1.SetText(curFacts[asked].Ansvers[1]);
+        Debug.Log(curFacts[asked].Ansvers[1]);
         buttons.Add(wbtn1.gameObject);
 
-        wtmp2.SetText(curFacts[nm].Ansvers[2]);
+        wtmp2.SetText(curFacts[asked].Ansvers[2]);
         buttons.Add(wbtn2.gameObject);
         // Buttons are placed at 50-unit steps, 50, 100 and 150 below the panel origin, in shuffled
         // order.
